@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace DanteListener
+{
+    static class Program
+    {
+        [DllImport("Dante_API.dll", EntryPoint = "SysReset", CharSet = CharSet.Ansi)]
+        public static extern int SysReset(string devName, string argv);
+        [DllImport("Dante_API.dll", EntryPoint = "GetInterface", CharSet = CharSet.Ansi)]
+        public static extern int GetInterface(string devName, int argc, IntPtr[] argv);
+        public static int GetInterface(string devName, string[] str)
+        {
+            // Each argument is copied to unmanaged memory as an ANSI string, giving the native
+            // call a C-style argc/argv pointer array.
+            var ptr = new IntPtr[str.Length];
+            for (int i = 0; i < str.Length; i++)
+                ptr[i] = Marshal.StringToHGlobalAnsi(str[i]);
+            return GetInterface(devName, str.Length, ptr);
+        }
+        [STAThread]
+        private static void Main(string[] arg)
+        {
+            List<string> str;
+            int i;
+            // Needs at least a device name and a command; otherwise nothing is sent.
+            if ((arg != null) && (arg.Length > 1))
+            {
+                str = new List<string>();
+                for (i = 2; i < arg.Length; i++) 
+                   str.Add(arg[i]);
+                // Commands match case-sensitively; any other command is ignored.
+                if (arg[1] == "interface")
+                    GetInterface(arg[0], str.ToArray());
+                else if (arg[1] == "sysreset")
+                    SysReset(arg[0], arg[2]);
+            }
+        }
+    }
+}
