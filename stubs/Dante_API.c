@@ -1,0 +1,20 @@
+/* Stand-in for the Dante device library Dante_API.dll: it prints each call instead of reaching a device. */
+#include <stdio.h>
+
+int SysReset(const char *devName, const char *argv)
+{
+    printf("%s: sysreset %s\n", devName, argv);
+    fflush(stdout);
+    return 0;
+}
+
+int GetInterface(const char *devName, int argc, char **argv)
+{
+    int i;
+    printf("%s: interface (%d)", devName, argc);
+    for (i = 0; i < argc; i++)
+        printf(" %s", argv[i]);
+    printf("\n");
+    fflush(stdout);
+    return 0;
+}
