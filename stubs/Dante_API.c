@@ -4,7 +4,6 @@
 int SysReset(const char *devName, const char *argv)
 {
     printf("%s: sysreset %s\n", devName, argv);
-    fflush(stdout);
     return 0;
 }
 
@@ -15,6 +14,5 @@ int GetInterface(const char *devName, int argc, char **argv)
     for (i = 0; i < argc; i++)
         printf(" %s", argv[i]);
     printf("\n");
-    fflush(stdout);
     return 0;
 }
