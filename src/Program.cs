@@ -17,7 +17,10 @@ namespace DanteListener
             var ptr = new IntPtr[str.Length];
             for (int i = 0; i < str.Length; i++)
                 ptr[i] = Marshal.StringToHGlobalAnsi(str[i]);
-            return GetInterface(devName, str.Length, ptr);
+            int result = GetInterface(devName, str.Length, ptr);
+            for (int i = 0; i < str.Length; i++)
+                Marshal.FreeHGlobal(ptr[i]);
+            return result;
         }
         [STAThread]
         private static void Main(string[] arg)
@@ -33,7 +36,7 @@ namespace DanteListener
                 // Commands match case-sensitively; any other command is ignored.
                 if (arg[1] == "interface")
                     GetInterface(arg[0], str.ToArray());
-                else if (arg[1] == "sysreset")
+                else if ((arg[1] == "sysreset") && (arg.Length > 2))
                     SysReset(arg[0], arg[2]);
             }
         }
