@@ -10,16 +10,16 @@ namespace DanteListener
         public static extern int SysReset(string devName, string argv);
         [DllImport("Dante_API.dll", EntryPoint = "GetInterface", CharSet = CharSet.Ansi)]
         public static extern int GetInterface(string devName, int argc, IntPtr[] argv);
-        public static int GetInterface(string devName, string[] str)
+        public static int GetInterface(string devName, string[] args)
         {
             // Each argument is copied to unmanaged memory as an ANSI string, giving the native
             // call a C-style argc/argv pointer array.
-            var ptr = new IntPtr[str.Length];
-            for (int i = 0; i < str.Length; i++)
-                ptr[i] = Marshal.StringToHGlobalAnsi(str[i]);
-            int result = GetInterface(devName, str.Length, ptr);
-            for (int i = 0; i < str.Length; i++)
-                Marshal.FreeHGlobal(ptr[i]);
+            var argv = new IntPtr[args.Length];
+            for (int i = 0; i < args.Length; i++)
+                argv[i] = Marshal.StringToHGlobalAnsi(args[i]);
+            int result = GetInterface(devName, args.Length, argv);
+            for (int i = 0; i < args.Length; i++)
+                Marshal.FreeHGlobal(argv[i]);
             return result;
         }
         [STAThread]
