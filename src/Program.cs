@@ -7,7 +7,7 @@ namespace DanteListener
     static class Program
     {
         [DllImport("Dante_API.dll", EntryPoint = "SysReset", CharSet = CharSet.Ansi)]
-        public static extern int SysReset(string devName, string argv);
+        public static extern int SysReset(string devName, string arg);
         [DllImport("Dante_API.dll", EntryPoint = "GetInterface", CharSet = CharSet.Ansi)]
         public static extern int GetInterface(string devName, int argc, IntPtr[] argv);
         public static int GetInterface(string devName, string[] args)

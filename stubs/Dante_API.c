@@ -1,9 +1,9 @@
 /* Stand-in for the Dante device library Dante_API.dll: it prints each call instead of reaching a device. */
 #include <stdio.h>
 
-int SysReset(const char *devName, const char *argv)
+int SysReset(const char *devName, const char *arg)
 {
-    printf("%s: sysreset %s\n", devName, argv);
+    printf("%s: sysreset %s\n", devName, arg);
     return 0;
 }
 
