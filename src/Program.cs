@@ -25,17 +25,17 @@ namespace DanteListener
         [STAThread]
         private static void Main(string[] arg)
         {
-            List<string> str;
+            List<string> commandArgs;
             int i;
             // Needs at least a device name and a command; otherwise nothing is sent.
             if ((arg != null) && (arg.Length > 1))
             {
-                str = new List<string>();
-                for (i = 2; i < arg.Length; i++) 
-                   str.Add(arg[i]);
+                commandArgs = new List<string>();
+                for (i = 2; i < arg.Length; i++)
+                    commandArgs.Add(arg[i]);
                 // Commands match case-sensitively; any other command is ignored.
                 if (arg[1] == "interface")
-                    GetInterface(arg[0], str.ToArray());
+                    GetInterface(arg[0], commandArgs.ToArray());
                 else if ((arg[1] == "sysreset") && (arg.Length > 2))
                     SysReset(arg[0], arg[2]);
             }
